@@ -45,6 +45,8 @@ namespace DerivateRechner
         public void Start()
         {
             this.okButton.Visible = false;
+            // Der Aufrufer wartet im UI-Thread: anstehende Fensterereignisse jetzt abarbeiten, damit das Fenster gezeichnet ist
+            Application.DoEvents();
         }
 
         private void okButton_Click(object sender, EventArgs e)
