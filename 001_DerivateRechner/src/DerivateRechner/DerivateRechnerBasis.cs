@@ -716,9 +716,8 @@ namespace DerivateRechner
 		/// </summary>
 		private double Normalverteilung(double Z, double Mu, double Sigma)
 		{
-			// The leading factor takes the square root of 2·π·Sigma, not Sigma squared, while the
-			// exponent divides by 2·Sigma². For Sigma = 0.2 the factor is 1/√(1.2566) ≈ 0.892.
-			double Formula = ( 1 / Math.Sqrt( 2 * Math.PI * Sigma) ) * Math.Exp(-1 * ((Z-Mu)*(Z-Mu)) / (2 * Sigma*Sigma));
+			// Normal density: 1/(Sigma·√(2·π)) · e^(−(Z−Mu)²/(2·Sigma²)).
+			double Formula = ( 1 / (Sigma * Math.Sqrt( 2 * Math.PI)) ) * Math.Exp(-1 * ((Z-Mu)*(Z-Mu)) / (2 * Sigma*Sigma));
 			return Formula;
 		}
 

@@ -67,7 +67,7 @@ namespace PelvoZo.Financial
             {
                 Price = Number * FaceValue * Math.Exp(-RiskFreeInterest * Maturity),
                 Payoff = Number * FaceValue,
-                Delta = Number,
+                Delta = 0.0,
                 Gamma = 0.0
             };
 
@@ -142,12 +142,12 @@ namespace PelvoZo.Financial
                 ret.Payoff = Number * (StrikePrice - PriceMaturity);
             }
 
-            D1 = (Math.Log(SpotPrice / StrikePrice) + (RiskFreeInterest + 0.5 * Risk * Risk) * Maturity) / (Risk * Math.Sqrt(Maturity));
+            D1 = (Math.Log(SpotPrice / StrikePrice) + (b + 0.5 * Risk * Risk) * Maturity) / (Risk * Math.Sqrt(Maturity));
             D2 = D1 - Risk * Math.Sqrt(Maturity);
 
             ret.Price = Number * ((double)StrikePrice * (Math.Exp(-Maturity * RiskFreeInterest)) * _M.CND(-D2) - SpotPrice * _M.CND(-D1) * Math.Exp((b - RiskFreeInterest) * Maturity));
             ret.Delta = Number * (_M.CND(D1) * Math.Exp((b - RiskFreeInterest) * Maturity) - 1);
-            ret.Gamma = Number / Math.Sqrt(2 * Math.PI) * Math.Exp(-(D1 * D1) / 2) / (StrikePrice * Risk * Math.Sqrt(Maturity));
+            ret.Gamma = Number / Math.Sqrt(2 * Math.PI) * Math.Exp(-(D1 * D1) / 2) / (SpotPrice * Risk * Math.Sqrt(Maturity));
 
             return ret;
         }
@@ -449,7 +449,7 @@ namespace PelvoZo.Financial
             double D1;
             double b = RiskFreeInterest - Dividend;
             D1 = (Math.Log(SpotPrice / StrikePrice) + (b + 0.5 * Risk * Risk) * Maturity) / (Risk * Math.Sqrt(Maturity));
-            return (CashAmount * Math.Exp((b - RiskFreeInterest) * Maturity) * _M.CND(D1));
+            return (CashAmount * Math.Exp(-RiskFreeInterest * Maturity) * _M.CND((D1 - Risk * Math.Sqrt(Maturity))));
         }
 
         private double CONP_Price(double SpotPrice, double StrikePrice, double CashAmount, double Risk, double Dividend, double RiskFreeInterest, double Maturity)
@@ -457,7 +457,7 @@ namespace PelvoZo.Financial
             double D1;
             double b = RiskFreeInterest - Dividend;
             D1 = (Math.Log(SpotPrice / StrikePrice) + (b + 0.5 * Risk * Risk) * Maturity) / (Risk * Math.Sqrt(Maturity));
-            return (CashAmount * Math.Exp((b - RiskFreeInterest) * Maturity) * _M.CND(-D1));
+            return (CashAmount * Math.Exp(-RiskFreeInterest * Maturity) * _M.CND(-(D1 - Risk * Math.Sqrt(Maturity))));
         }
 
 
@@ -639,7 +639,7 @@ namespace PelvoZo.Financial
             d1 = (Math.Log(SpotPrice / Math.Pow(StrikePrice, (1 / Power))) + (b + (Power - 0.5) * Math.Pow(Risk, 2)) * Maturity) / (Risk * Math.Sqrt(Maturity));
             d2 = d1 - Power * Risk * Math.Sqrt(Maturity);
 
-            return 0.0;
+            return StrikePrice * Math.Exp(-RiskFreeInterest * Maturity) * _M.CND(-d2) - Math.Pow(SpotPrice, Power) * Math.Exp(((Power - 1) * (RiskFreeInterest + Power * Math.Pow(Risk, 2) / 2) - Power * (RiskFreeInterest - b)) * Maturity) * _M.CND(-d1);
 
         }
 

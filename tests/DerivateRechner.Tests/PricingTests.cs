@@ -1,0 +1,137 @@
+using System;
+using System.Data;
+using System.Linq;
+using PelvoZo.Financial;
+using PelvoZo.Mathematik;
+using Xunit;
+
+namespace DerivateRechner.Tests
+{
+    public class PricingTests
+    {
+        private const double r = 0.05, q = 0.03, sigma = 0.2, T = 1.0;
+        private static readonly double[] Spots = { 8, 15, 18, 24, 33 };
+        private readonly MathTools _M = new MathTools();
+        private readonly AssetPricing _PR = new AssetPricing();
+
+        [Theory]
+        [InlineData(1.96, 0.9750021048517795)]
+        [InlineData(-1.0, 0.15865525393145707)]
+        [InlineData(-9.0, 1.1285884059538324e-19)]
+        public void CndMatchesKnownValuesAndIsSymmetric(double x, double expected)
+        {
+            Assert.True(Math.Abs(_M.CND(x) / expected - 1) < 1e-8);
+            Assert.Equal(1.0, _M.CND(x) + _M.CND(-x), 14);
+        }
+
+        [Theory]
+        [InlineData(0.5, -0.3, 0.2, 0.2907642881365537)]
+        [InlineData(1.0, 0.5, 0.5, 0.6302839275525729)]
+        [InlineData(-0.4, 0.3, 0.95, 0.3439798465965021)]
+        [InlineData(0.3, 0.2, -0.95, 0.20026080302992533)]
+        public void CbndMatchesKnownValuesAndItsSymmetries(double a, double b, double rho, double expected)
+        {
+            Assert.Equal(expected, _M.CBND(a, b, rho), 12);
+            Assert.Equal(_M.CND(a), _M.CBND(a, b, rho) + _M.CBND(a, -b, -rho), 12);
+            Assert.Equal(_M.CND(a) * _M.CND(b), _M.CBND(a, b, 0), 14);
+        }
+
+        [Fact]
+        public void EuropeanPutCallParityHoldsWithDividend()
+        {
+            foreach (double S in Spots)
+            {
+                AssetInfo call = _PR.CallShareEuropean(1, S, 20, S, sigma, q, r, T);
+                AssetInfo put = _PR.PutShareEuropean(1, S, 20, S, sigma, q, r, T);
+                Assert.Equal(S * Math.Exp(-q * T) - 20 * Math.Exp(-r * T), call.Price - put.Price, 6);
+                Assert.Equal(call.Gamma, put.Gamma, 6);
+            }
+        }
+
+        [Fact]
+        public void CashOrNothingCallPlusPutIsTheDiscountedCash()
+        {
+            foreach (double S in Spots)
+            {
+                double sum = _PR.CashOrNothingCall(1, S, 20, S, 10, sigma, q, r, T).Price
+                           + _PR.CashOrNothingPut(1, S, 20, S, 10, sigma, q, r, T).Price;
+                Assert.Equal(10 * Math.Exp(-r * T), sum, 6);
+            }
+        }
+
+        [Fact]
+        public void StandardPowerCallMinusPutIsTheForwardOfThePower()
+        {
+            const double p = 2, K = 350, b = r - q;
+            foreach (double S in Spots)
+            {
+                double diff = _PR.StandardPowerCall(1, S, K, S, p, sigma, q, r, T).Price
+                            - _PR.StandardPowerPut(1, S, K, S, p, sigma, q, r, T).Price;
+                double forward = Math.Pow(S, p) * Math.Exp(((p - 1) * (r + p * sigma * sigma / 2) - p * (r - b)) * T) - K * Math.Exp(-r * T);
+                Assert.Equal(forward, diff, 6);
+            }
+        }
+
+        private static DataRow[] Totals(DerivateRechnerBasis basis)
+        {
+            basis.Calculate();
+            return basis.Ergebnis.Rows.Cast<DataRow>().Where(row => (int)row["ID"] == 0).ToArray();
+        }
+
+        [Fact]
+        public void StandardPowerPutPricesAboveZeroAndFallsAsTheSpotRises()
+        {
+            DerivateRechnerBasis basis = new DerivateRechnerBasis();
+            basis.SetStandard();
+            basis.AddStandardPowerPut(1, 35, 2, "StandardPower-Put");
+            double[] prices = Totals(basis).Select(row => (double)row["Price"]).ToArray();
+
+            Assert.All(prices.Take(100), price => Assert.True(price > 0));
+            for (int i = 1; i < prices.Length; i++)
+                Assert.True(prices[i] <= prices[i - 1]);
+            Assert.True(prices[100] < prices[0]);
+        }
+
+        [Fact]
+        public void SyntheticShareHasTheDeltaOfOneShare()
+        {
+            DerivateRechnerBasis basis = new DerivateRechnerBasis();
+            basis.SetStandard();
+            basis.AddBond(1, 25, "Zerobond");
+            basis.AddCall(1, 25, "Call (eur.)");
+            basis.AddPut(-1, 25, "Put (eur.)");
+
+            foreach (DataRow total in Totals(basis).Where(row => (double)row["Kurs"] > 1))
+                Assert.Equal(1.0, (double)total["Delta"], 6);
+        }
+
+        [Fact]
+        public void BullSpreadTotalsThePayoffOfItsLegs()
+        {
+            DerivateRechnerBasis basis = new DerivateRechnerBasis();
+            basis.SetStandard();
+            basis.AddCall(1, 15, "Call (eur.)");
+            basis.AddCall(-1, 25, "Call (eur.)");
+
+            DataRow[] totals = Totals(basis);
+            Assert.True(totals.Length > 390);
+            foreach (DataRow total in totals)
+            {
+                double S = (double)total["Kurs"];
+                Assert.Equal(Math.Min(Math.Max(S - 15, 0), 10), (double)total["Pay-off"], 9);
+            }
+        }
+
+        [Fact]
+        public void ProbabilityIsTheNormalDensityOfTheLogReturn()
+        {
+            DerivateRechnerBasis basis = new DerivateRechnerBasis();
+            basis.SetStandard();
+            basis.Rendite = 0;
+            basis.AddStock(1, "Aktie");
+
+            DataRow atSpot = Totals(basis).Single(row => Math.Abs((double)row["Kurs"] - 18) < 1e-6);
+            Assert.Equal(1 / (0.2 * Math.Sqrt(2 * Math.PI)), (double)atSpot["Probability"], 6);
+        }
+    }
+}
