@@ -449,7 +449,7 @@ namespace PelvoZo.Financial
             double D1;
             double b = RiskFreeInterest - Dividend;
             D1 = (Math.Log(SpotPrice / StrikePrice) + (b + 0.5 * Risk * Risk) * Maturity) / (Risk * Math.Sqrt(Maturity));
-            return (CashAmount * Math.Exp(-RiskFreeInterest * Maturity) * _M.CND((D1 - Risk * Math.Sqrt(Maturity))));
+            return (CashAmount * Math.Exp(-RiskFreeInterest * Maturity) * _M.CND(D1 - Risk * Math.Sqrt(Maturity)));
         }
 
         private double CONP_Price(double SpotPrice, double StrikePrice, double CashAmount, double Risk, double Dividend, double RiskFreeInterest, double Maturity)
