@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Resources;
 using System.Windows.Forms;
 
 namespace DerivateRechner
@@ -14,13 +13,11 @@ namespace DerivateRechner
         private DerivateRechnerBasis _DevRech;
         private DrawChart _Chart = new DrawChart();
 
-        ResourceManager _RM = new ResourceManager("DerivateRechner.DerivateRechnerRes", typeof(Diagramm).Assembly);
-
         public Diagramm(PelvoZo.Licence.Licence liz, DerivateRechnerBasis devRech)
         {
             _Licence = liz;
             _DevRech = devRech;
-            _Chart.XTitle = _RM.GetString("XTitle");
+            _Chart.XTitle = DerivateRechnerRes.XTitle;
 
             this.ClientSize = new Size(1000, 700);
             this.BackColor = Color.LightSteelBlue;
