@@ -73,6 +73,17 @@ namespace DerivateRechner.Tests
         }
 
         [Fact]
+        public void Button2HandsTheUnderlyingToTheChart()
+        {
+            Get<ToolStripMenuItem>("bullSpreadToolStripMenuItem").PerformClick();
+            Get<TextBox>("NameUnderlying").Text = "Siemens";
+            Get<ComboBox>("TypUnderlying").SelectedIndex = 1;
+            Get<Button>("button2").PerformClick();
+
+            Assert.StartsWith("Basiswert Siemens (Aktienindex), ", Basis.DatenUnderlying);
+        }
+
+        [Fact]
         public void Button3AddsTheChosenInstrument()
         {
             Get<ListBox>("Finanzinstrumente").SelectedIndex = 2;

@@ -45,6 +45,7 @@ namespace DerivateRechner.Tests
                 AssetInfo put = _PR.PutShareEuropean(1, S, 20, S, sigma, q, r, T);
                 Assert.Equal(S * Math.Exp(-q * T) - 20 * Math.Exp(-r * T), call.Price - put.Price, 6);
                 Assert.Equal(call.Gamma, put.Gamma, 6);
+                Assert.Equal(Math.Exp(-q * T), call.Delta - put.Delta, 6);
             }
         }
 
@@ -70,6 +71,53 @@ namespace DerivateRechner.Tests
                 double forward = Math.Pow(S, p) * Math.Exp(((p - 1) * (r + p * sigma * sigma / 2) - p * (r - b)) * T) - K * Math.Exp(-r * T);
                 Assert.Equal(forward, diff, 6);
             }
+        }
+
+        [Fact]
+        public void AmericanCallWithoutDividendEqualsTheEuropeanCall()
+        {
+            double american = _PR.CallShareAmerican(1, 18, 20, 18, 0.2, 0, 0.05, 1).Price;
+            Assert.Equal(_PR.CallShareEuropean(1, 18, 20, 18, 0.2, 0, 0.05, 1).Price, american, 9);
+            Assert.Equal(1.0182, american, 4);
+        }
+
+        [Theory]
+        [InlineData(0.0, 2.2986)]
+        [InlineData(0.03, 2.4773)]
+        public void AmericanPutLiesAboveTheEuropeanPutAndNearTheBinomialValue(double dividend, double binomial)
+        {
+            DerivateRechnerBasis basis = new DerivateRechnerBasis();
+            basis.SetStandard();
+            basis.Dividende = dividend;
+            basis.AddPutAmerican(1, 20, "Put (am.)");
+            DataRow[] totals = Totals(basis);
+            DataRow american = totals.Single(row => Math.Abs((double)row["Kurs"] - 18) < 1e-6);
+            double price = (double)american["Price"];
+
+            Assert.True(price > _PR.PutShareEuropean(1, 18, 20, 18, 0.2, dividend, 0.05, 1).Price);
+            Assert.True(price > 20 - 18);
+            Assert.True(Math.Abs(price / binomial - 1) < 0.01, price.ToString());
+            Assert.True((double)american["Delta"] < 0);
+            // From spot 0.1 on: at spot 0 the transformed call has strike 0 and the approximation gives no value.
+            for (int i = 2; i < totals.Length; i++)
+                Assert.True((double)totals[i]["Price"] <= (double)totals[i - 1]["Price"] + 1e-9);
+        }
+
+        [Fact]
+        public void ShareIsPricedAtEachSpotAndTheRangeEndsAtItsMaximum()
+        {
+            DerivateRechnerBasis basis = new DerivateRechnerBasis();
+            basis.SetStandard();
+            basis.AddStock(1, "Aktie");
+            basis.AddPut(1, 20, "Put (eur.)");
+            DataRow[] totals = Totals(basis);
+
+            foreach (DataRow share in basis.Ergebnis.Rows.Cast<DataRow>().Where(row => (int)row["ID"] == 1))
+                Assert.Equal((double)share["Kurs"], (double)share["Price"], 9);
+            for (int i = 1; i < totals.Length; i++)
+                Assert.True((double)totals[i]["Price"] >= (double)totals[i - 1]["Price"] - 1e-9);
+            Assert.True((double)totals.Last()["Price"] > (double)totals[0]["Price"] + 10);
+            Assert.Equal(40, (double)totals.Last()["Kurs"], 6);
         }
 
         private static DataRow[] Totals(DerivateRechnerBasis basis)

@@ -186,8 +186,8 @@ namespace DerivateRechner
 			// already in use. Every Add method follows this rule.
 			_Row["ID"] = this._Struktur.Rows.Count + 1;
 			_Row["Title"] = this.FormatPlus_Minus(Stückzahl) + " " + Title;
-			// The spot price is captured now, so SpotPrice must be set before AddStock for the
-			// share leg to use it.
+			// The spot price is stored with the leg (saved structures hold it); Calculate prices
+			// the share at each spot of the range.
 			_Row["SpotPrice"] = this.AktKurs;
 			this._Struktur.Rows.Add(_Row);
 		}
@@ -484,9 +484,9 @@ namespace DerivateRechner
 
 			string LP = "";
 			
-			// The bound is accumulated in floating point, so the last step may land just above
-			// _Max and be skipped, for example 39.9999 plus 0.1 rounds past 40.
-			for (double i=this._Min; i<=this._Max; i+=this._Schrittweite)
+			// The spot is summed in floating point, so 40 may come out as 40.0000000000003; half a
+			// step of tolerance lets the loop still reach _Max.
+			for (double i=this._Min; i<=this._Max + this._Schrittweite / 2; i+=this._Schrittweite)
 			{
 				DataRow ResRow = this._Ergebnis.NewRow();
 
@@ -519,11 +519,10 @@ namespace DerivateRechner
 					switch(Row["Typ"].ToString())
 					{				
   					case "S":
-						// Only shares use the stored spot price captured when the leg was added.
-						// Every other leg is priced with the loop's spot i as both current and
-						// terminal price.
+						// Like every other leg, the share is priced with the loop's spot i as both
+						// current and terminal price.
 						Result = _PR.Share((int)Row["Stückzahl"],
-							(double)Row["SpotPrice"],	// S(t)
+							i,	// S(t)
 							i);	//S(T)
 						ErgRow["Title"] = LP + "Aktie";
 						break;

@@ -19,7 +19,7 @@ namespace DerivateRechner
             _DevRech = devRech;
             _Chart.XTitle = DerivateRechnerRes.XTitle;
 
-            this.ClientSize = new Size(1000, 700);
+            this.ClientSize = new Size(1200, 700);
             this.BackColor = Color.LightSteelBlue;
             this.DoubleBuffered = true;
             this.Paint += new PaintEventHandler(this.Diagramm_Paint);

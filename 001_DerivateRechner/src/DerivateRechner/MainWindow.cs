@@ -2250,6 +2250,8 @@ namespace DerivateRechner
             _DevRech.Risiko = Convert.ToDouble(Vola.Text) / 100;
             _DevRech._Minimum = Convert.ToInt16(AVon.Text);
             _DevRech._Maximum = Convert.ToInt16(ABis.Text);
+            _DevRech.NameUnderlying = NameUnderlying.Text;
+            _DevRech.CurrentUnderlying = (DerivateRechnerBasis.Underlying)TypUnderlying.SelectedIndex;
             _DevRech.Calculate();
 
         }

@@ -146,7 +146,7 @@ namespace PelvoZo.Financial
             D2 = D1 - Risk * Math.Sqrt(Maturity);
 
             ret.Price = Number * ((double)StrikePrice * (Math.Exp(-Maturity * RiskFreeInterest)) * _M.CND(-D2) - SpotPrice * _M.CND(-D1) * Math.Exp((b - RiskFreeInterest) * Maturity));
-            ret.Delta = Number * (_M.CND(D1) * Math.Exp((b - RiskFreeInterest) * Maturity) - 1);
+            ret.Delta = Number * (_M.CND(D1) - 1) * Math.Exp((b - RiskFreeInterest) * Maturity);
             ret.Gamma = Number / Math.Sqrt(2 * Math.PI) * Math.Exp(-(D1 * D1) / 2) / (SpotPrice * Risk * Math.Sqrt(Maturity));
 
             return ret;
@@ -178,11 +178,11 @@ namespace PelvoZo.Financial
                 ret.Payoff = Number * (PriceMaturity - StrikePrice);
             }
 
-            double V = CA_Price(SpotPrice, StrikePrice, Maturity, RiskFreeInterest, Dividend, Risk);
+            double V = CA_Price(SpotPrice, StrikePrice, Maturity, RiskFreeInterest, RiskFreeInterest - Dividend, Risk);
 
             ret.Price = Number * V;
-            ret.Delta = Number * ((CA_Price(SpotPrice + _DS, StrikePrice, Maturity, RiskFreeInterest, Dividend, Risk) - CA_Price(SpotPrice - _DS, StrikePrice, Maturity, RiskFreeInterest, Dividend, Risk)) / (2 * _DS));
-            ret.Gamma = Math.Abs(Number) * ((CA_Price(SpotPrice + _DS, StrikePrice, Maturity, RiskFreeInterest, Dividend, Risk) - 2 * V + CA_Price(SpotPrice - _DS, StrikePrice, Maturity, RiskFreeInterest, Dividend, Risk)) / Math.Pow(_DS, 2));
+            ret.Delta = Number * ((CA_Price(SpotPrice + _DS, StrikePrice, Maturity, RiskFreeInterest, RiskFreeInterest - Dividend, Risk) - CA_Price(SpotPrice - _DS, StrikePrice, Maturity, RiskFreeInterest, RiskFreeInterest - Dividend, Risk)) / (2 * _DS));
+            ret.Gamma = Math.Abs(Number) * ((CA_Price(SpotPrice + _DS, StrikePrice, Maturity, RiskFreeInterest, RiskFreeInterest - Dividend, Risk) - 2 * V + CA_Price(SpotPrice - _DS, StrikePrice, Maturity, RiskFreeInterest, RiskFreeInterest - Dividend, Risk)) / Math.Pow(_DS, 2));
             if (ret.Gamma > 1) ret.Gamma = 0.0;
 
             return ret;
@@ -195,7 +195,7 @@ namespace PelvoZo.Financial
 
             if (Dividend >= RiskFreeInterest)
             {
-                return (CallShareEuropean(1, Spotprice, StrikePrice, Spotprice, Risk, Dividend, RiskFreeInterest, Maturity).Price);
+                return (CallShareEuropean(1, Spotprice, StrikePrice, Spotprice, Risk, RiskFreeInterest - Dividend, RiskFreeInterest, Maturity).Price);
 
             }
             else
@@ -272,7 +272,13 @@ namespace PelvoZo.Financial
         public AssetInfo PutShareAmerican(int Number, double SpotPrice, double StrikePrice, double PriceMaturity, double Risk, double Dividend, double RiskFreeInterest, double Maturity)
         {
 
-            AssetInfo ret = CallShareAmerican(Number, SpotPrice, StrikePrice, PriceMaturity, Risk, -Dividend, RiskFreeInterest - Dividend, Maturity);
+            AssetInfo ret = new AssetInfo();
+            double V = CA_Price(StrikePrice, SpotPrice, Maturity, Dividend, Dividend - RiskFreeInterest, Risk);
+
+            ret.Price = Number * V;
+            ret.Delta = Number * ((CA_Price(StrikePrice, SpotPrice + _DS, Maturity, Dividend, Dividend - RiskFreeInterest, Risk) - CA_Price(StrikePrice, SpotPrice - _DS, Maturity, Dividend, Dividend - RiskFreeInterest, Risk)) / (2 * _DS));
+            ret.Gamma = Math.Abs(Number) * ((CA_Price(StrikePrice, SpotPrice + _DS, Maturity, Dividend, Dividend - RiskFreeInterest, Risk) - 2 * V + CA_Price(StrikePrice, SpotPrice - _DS, Maturity, Dividend, Dividend - RiskFreeInterest, Risk)) / Math.Pow(_DS, 2));
+            if (ret.Gamma > 1) ret.Gamma = 0.0;
 
             if (PriceMaturity > StrikePrice)
             {
