@@ -179,10 +179,12 @@ namespace PelvoZo.Financial
             }
 
             double V = CA_Price(SpotPrice, StrikePrice, Maturity, RiskFreeInterest, RiskFreeInterest - Dividend, Risk);
+            double VUp = CA_Price(SpotPrice + _DS, StrikePrice, Maturity, RiskFreeInterest, RiskFreeInterest - Dividend, Risk);
+            double VDown = CA_Price(SpotPrice - _DS, StrikePrice, Maturity, RiskFreeInterest, RiskFreeInterest - Dividend, Risk);
 
             ret.Price = Number * V;
-            ret.Delta = Number * ((CA_Price(SpotPrice + _DS, StrikePrice, Maturity, RiskFreeInterest, RiskFreeInterest - Dividend, Risk) - CA_Price(SpotPrice - _DS, StrikePrice, Maturity, RiskFreeInterest, RiskFreeInterest - Dividend, Risk)) / (2 * _DS));
-            ret.Gamma = Math.Abs(Number) * ((CA_Price(SpotPrice + _DS, StrikePrice, Maturity, RiskFreeInterest, RiskFreeInterest - Dividend, Risk) - 2 * V + CA_Price(SpotPrice - _DS, StrikePrice, Maturity, RiskFreeInterest, RiskFreeInterest - Dividend, Risk)) / Math.Pow(_DS, 2));
+            ret.Delta = Number * ((VUp - VDown) / (2 * _DS));
+            ret.Gamma = Math.Abs(Number) * ((VUp - 2 * V + VDown) / Math.Pow(_DS, 2));
             if (ret.Gamma > 1) ret.Gamma = 0.0;
 
             return ret;
@@ -274,10 +276,12 @@ namespace PelvoZo.Financial
 
             AssetInfo ret = new AssetInfo();
             double V = CA_Price(StrikePrice, SpotPrice, Maturity, Dividend, Dividend - RiskFreeInterest, Risk);
+            double VUp = CA_Price(StrikePrice, SpotPrice + _DS, Maturity, Dividend, Dividend - RiskFreeInterest, Risk);
+            double VDown = CA_Price(StrikePrice, SpotPrice - _DS, Maturity, Dividend, Dividend - RiskFreeInterest, Risk);
 
             ret.Price = Number * V;
-            ret.Delta = Number * ((CA_Price(StrikePrice, SpotPrice + _DS, Maturity, Dividend, Dividend - RiskFreeInterest, Risk) - CA_Price(StrikePrice, SpotPrice - _DS, Maturity, Dividend, Dividend - RiskFreeInterest, Risk)) / (2 * _DS));
-            ret.Gamma = Math.Abs(Number) * ((CA_Price(StrikePrice, SpotPrice + _DS, Maturity, Dividend, Dividend - RiskFreeInterest, Risk) - 2 * V + CA_Price(StrikePrice, SpotPrice - _DS, Maturity, Dividend, Dividend - RiskFreeInterest, Risk)) / Math.Pow(_DS, 2));
+            ret.Delta = Number * ((VUp - VDown) / (2 * _DS));
+            ret.Gamma = Math.Abs(Number) * ((VUp - 2 * V + VDown) / Math.Pow(_DS, 2));
             if (ret.Gamma > 1) ret.Gamma = 0.0;
 
             if (PriceMaturity > StrikePrice)
