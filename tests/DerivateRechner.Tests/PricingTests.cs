@@ -171,15 +171,58 @@ namespace DerivateRechner.Tests
         }
 
         [Fact]
-        public void ProbabilityIsTheNormalDensityOfTheLogReturn()
+        public void ProbabilityIsTheLognormalDensityOfTheSpotRatio()
         {
             DerivateRechnerBasis basis = new DerivateRechnerBasis();
             basis.SetStandard();
             basis.Rendite = 0;
             basis.AddStock(1, "Aktie");
+            DataRow[] totals = Totals(basis);
 
-            DataRow atSpot = Totals(basis).Single(row => Math.Abs((double)row["Kurs"] - 18) < 1e-6);
-            Assert.Equal(1 / (0.2 * Math.Sqrt(2 * Math.PI)), (double)atSpot["Probability"], 6);
+            Func<double, double> at = kurs => (double)totals.Single(row => Math.Abs((double)row["Kurs"] - kurs) < 1e-6)["Probability"];
+            double peak = 1 / (0.2 * Math.Sqrt(2 * Math.PI));
+            Assert.Equal(peak, at(18), 6);
+            Assert.Equal(peak * Math.Exp(-Math.Pow(Math.Log(2), 2) / (2 * 0.2 * 0.2)) / 2, at(36), 6);
+            Assert.Equal(0, at(0));
+        }
+
+        [Fact]
+        public void GreeksAreTheSlopesOfThePrice()
+        {
+            const double h = 0.01;
+            Func<double, AssetInfo>[] legs =
+            {
+                S => _PR.CallShareEuropean(1, S, 20, S, sigma, q, r, T),
+                S => _PR.PutShareEuropean(1, S, 20, S, sigma, q, r, T),
+                S => _PR.LogSContract(1, S, S, sigma, q, r, T),
+                S => _PR.CallShareAmerican(100, S, 20, S, sigma, q, r, T),
+                S => _PR.CallShareAmerican(-1, S, 20, S, sigma, q, r, T),
+            };
+            foreach (Func<double, AssetInfo> leg in legs)
+                foreach (double S in Spots)
+                {
+                    double up = leg(S + h).Price, mid = leg(S).Price, down = leg(S - h).Price;
+                    Assert.Equal((up - down) / (2 * h), leg(S).Delta, 1e-4);
+                    Assert.Equal((up - 2 * mid + down) / (h * h), leg(S).Gamma, 1e-4);
+                }
+        }
+
+        [Fact]
+        public void StructuresAreBuiltUnderTheInvariantCulture()
+        {
+            System.Globalization.CultureInfo ui = System.Threading.Thread.CurrentThread.CurrentUICulture;
+            System.Threading.Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.InvariantCulture;
+            try
+            {
+                DerivateRechnerBasis basis = new DerivateRechnerBasis();
+                basis.SetStandard();
+                Assert.Equal("XY share", basis.NameUnderlying);
+                new ZalsaVan.Diverse();
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentUICulture = ui;
+            }
         }
     }
 }

@@ -19,10 +19,10 @@ namespace DerivateRechner
 		private double _Max				= 40;
 		private double _Schrittweite	= 0.1;
 		/// <summary>
-		/// Only the first two letters of the UI culture tag are kept; "de" selects German labels
+		/// Only the two-letter language of the UI culture is kept; "de" selects German labels
 		/// and anything else English.
 		/// </summary>
-		private string _Language		= Thread.CurrentThread.CurrentUICulture.IetfLanguageTag.Substring(0,2);
+		private string _Language		= Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName;
 
 		private DataTable			_Struktur;
 		private DataTable			_Ergebnis;
@@ -722,10 +722,10 @@ namespace DerivateRechner
 
 		private double LogNormalverteilung(double Z, double Mu, double Sigma)
 		{
-			// Z must be positive for Math.Log to give a finite value; Z = 0 yields negative
-			// infinity and a negative Z yields NaN.
+			// The normal density of ln Z times 1/Z. Z = 0 gives a density of 0 and a negative Z
+			// yields NaN.
 			double Formula = this.Normalverteilung(Math.Log(Z), Mu, Sigma);
-			return Formula;
+			return Z > 0 ? Formula / Z : Formula;
 		}
 
 		/// <summary>

@@ -15,9 +15,9 @@ namespace ZalsaVan
 		private string _Language = "de";
 		public Diverse()
 		{
-			// Takes the first two letters of the IETF tag, so "de-AT" gives "de"; every other
-			// language falls back to "en".
-			_Language = System.Threading.Thread.CurrentThread.CurrentUICulture.IetfLanguageTag.Substring(0, 2);
+			// Takes the two-letter language, so "de-AT" gives "de"; every other language falls
+			// back to "en".
+			_Language = System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName;
 			if (_Language != "de")
 			{
 				_Language = "en";
@@ -131,7 +131,7 @@ namespace ZalsaVan
 			try
 			{
 				// Blocks the calling thread, and so the UI, until the started process exits.
-				Process.Start(MyProcessStartinfo).WaitForExit();
+				Process.Start(MyProcessStartinfo)?.WaitForExit();
 			}
 			catch
 			{

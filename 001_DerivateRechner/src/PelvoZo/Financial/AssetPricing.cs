@@ -107,7 +107,7 @@ namespace PelvoZo.Financial
 
             ret.Price = Number * (SpotPrice * _M.CND(D1) * (Math.Exp((b - RiskFreeInterest) * Maturity)) - (double)StrikePrice * (Math.Exp(-Maturity * RiskFreeInterest)) * _M.CND(D2));
             ret.Delta = Number * _M.CND(D1) * (Math.Exp((b - RiskFreeInterest) * Maturity));
-            ret.Gamma = Number / Math.Sqrt(2 * Math.PI) * Math.Exp(-(D1 * D1) / 2) / (SpotPrice * Risk * Math.Sqrt(Maturity));
+            ret.Gamma = Number / Math.Sqrt(2 * Math.PI) * Math.Exp(-(D1 * D1) / 2) * Math.Exp((b - RiskFreeInterest) * Maturity) / (SpotPrice * Risk * Math.Sqrt(Maturity));
 
             return ret;
 
@@ -147,7 +147,7 @@ namespace PelvoZo.Financial
 
             ret.Price = Number * ((double)StrikePrice * (Math.Exp(-Maturity * RiskFreeInterest)) * _M.CND(-D2) - SpotPrice * _M.CND(-D1) * Math.Exp((b - RiskFreeInterest) * Maturity));
             ret.Delta = Number * (_M.CND(D1) - 1) * Math.Exp((b - RiskFreeInterest) * Maturity);
-            ret.Gamma = Number / Math.Sqrt(2 * Math.PI) * Math.Exp(-(D1 * D1) / 2) / (SpotPrice * Risk * Math.Sqrt(Maturity));
+            ret.Gamma = Number / Math.Sqrt(2 * Math.PI) * Math.Exp(-(D1 * D1) / 2) * Math.Exp((b - RiskFreeInterest) * Maturity) / (SpotPrice * Risk * Math.Sqrt(Maturity));
 
             return ret;
         }
@@ -184,8 +184,8 @@ namespace PelvoZo.Financial
 
             ret.Price = Number * V;
             ret.Delta = Number * ((VUp - VDown) / (2 * _DS));
-            ret.Gamma = Math.Abs(Number) * ((VUp - 2 * V + VDown) / Math.Pow(_DS, 2));
-            if (ret.Gamma > 1) ret.Gamma = 0.0;
+            ret.Gamma = (VUp - 2 * V + VDown) / Math.Pow(_DS, 2);
+            ret.Gamma = ret.Gamma > 1 ? 0.0 : Number * ret.Gamma;
 
             return ret;
         }
@@ -281,8 +281,8 @@ namespace PelvoZo.Financial
 
             ret.Price = Number * V;
             ret.Delta = Number * ((VUp - VDown) / (2 * _DS));
-            ret.Gamma = Math.Abs(Number) * ((VUp - 2 * V + VDown) / Math.Pow(_DS, 2));
-            if (ret.Gamma > 1) ret.Gamma = 0.0;
+            ret.Gamma = (VUp - 2 * V + VDown) / Math.Pow(_DS, 2);
+            ret.Gamma = ret.Gamma > 1 ? 0.0 : Number * ret.Gamma;
 
             if (PriceMaturity > StrikePrice)
             {
@@ -490,8 +490,8 @@ namespace PelvoZo.Financial
             {
                 Payoff = Number * Math.Log(PriceMaturity),
                 Price = Number * Math.Exp(-RiskFreeInterest * Maturity) * (Math.Log(SpotPrice) + (b - Math.Pow(Risk, 2) / 2) * Maturity),
-                Delta = Number * (-2 / (Maturity * SpotPrice)),
-                Gamma = Number * (2 / (Maturity * Math.Pow(SpotPrice, 2)))
+                Delta = Number * (Math.Exp(-RiskFreeInterest * Maturity) / SpotPrice),
+                Gamma = Number * (-Math.Exp(-RiskFreeInterest * Maturity) / Math.Pow(SpotPrice, 2))
             };
 
             return ret;
