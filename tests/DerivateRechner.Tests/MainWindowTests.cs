@@ -73,6 +73,58 @@ namespace DerivateRechner.Tests
         }
 
         [Fact]
+        public void ChartWithoutProbabilityDrawsNoBlackLineAcrossThePlot()
+        {
+            Get<CheckBox>("cbNV").Checked = false;
+            Get<ToolStripMenuItem>("bullSpreadToolStripMenuItem").PerformClick();
+
+            using (Bitmap bmp = Draw(Application.OpenForms.OfType<Diagramm>().Single()))
+            {
+                // Between Kurs 2 and 12 the total payoff lies on the zero line and the plot is white.
+                int from = (int)(bmp.Width * 0.1), to = (int)(bmp.Width * 0.3);
+                for (int y = (int)(bmp.Height * 0.1); y < bmp.Height * 0.85; y++)
+                {
+                    int dark = 0;
+                    for (int x = from; x < to; x++)
+                        if (bmp.GetPixel(x, y).GetBrightness() < 0.3f) dark++;
+                    Assert.True(dark < (to - from) / 2, "black line at y = " + y);
+                }
+            }
+        }
+
+        [Fact]
+        public void ChartRedrawnWithoutGreeksScalesAsIfTheyWereNeverShown()
+        {
+            // With 0.01 years to run the gamma (*10) of the bull spread exceeds the payoff's scale.
+            Get<ToolStripMenuItem>("bullSpreadToolStripMenuItem").PerformClick();
+            Get<TextBox>("Jahre").Text = "0,01";
+            Get<Button>("button2").PerformClick();
+            Diagramm withGreeks = Application.OpenForms.OfType<Diagramm>().Last();
+            Draw(withGreeks).Dispose();
+            Draw(withGreeks).Dispose();
+            withGreeks.ShowGreeks = false;
+            withGreeks.ClientSize = new Size(1000, 600);
+
+            Get<CheckBox>("cbGreeks").Checked = false;
+            Get<Button>("button2").PerformClick();
+            Diagramm withoutGreeks = Application.OpenForms.OfType<Diagramm>().Last();
+            withoutGreeks.ClientSize = new Size(1000, 600);
+
+            using (Bitmap redrawn = Draw(withGreeks))
+            using (Bitmap fresh = Draw(withoutGreeks))
+                for (int x = 0; x < fresh.Width; x += 3)
+                    for (int y = 0; y < fresh.Height; y += 3)
+                        Assert.Equal(fresh.GetPixel(x, y), redrawn.GetPixel(x, y));
+        }
+
+        private static Bitmap Draw(Form chart)
+        {
+            Bitmap bmp = new Bitmap(chart.ClientSize.Width, chart.ClientSize.Height);
+            chart.DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
+            return bmp;
+        }
+
+        [Fact]
         public void Button2HandsTheUnderlyingToTheChart()
         {
             Get<ToolStripMenuItem>("bullSpreadToolStripMenuItem").PerformClick();

@@ -255,6 +255,7 @@ namespace DerivateRechner
         /// </summary>
         public void Restart()
         {
+            _Diag.Dispose();
             _Diag = null;
             _Graphics.Dispose();
             _Titles.Clear();
@@ -291,6 +292,8 @@ namespace DerivateRechner
             //Filterstring setzen
             try
             {
+                Felder.Clear();
+                Felder1.Clear();
                 Felder.Add("Pay-off");
                 Felder1.Add("Pay-off");
 
@@ -690,7 +693,8 @@ namespace DerivateRechner
                 // A zero last point means this is the first row, so no segment is drawn yet.
                 if (LastZeiger[0] != 0 && LastZeiger[1] != 0)
                 {
-                    Linie((int)LastZeiger[1], (int)LastZeiger[0], (int)Zeiger[1], (int)Zeiger[0], Color.Black, 1);
+                    if (_ShowProbability)
+                        Linie((int)LastZeiger[1], (int)LastZeiger[0], (int)Zeiger[1], (int)Zeiger[0], Color.Black, 1);
                     if (_ShowPrice)
                         Linie((int)LastZeiger[1], (int)LastZeiger[2], (int)Zeiger[1], (int)Zeiger[2], Color.MediumPurple, 2);
                     if (_ShowGreeks)
@@ -831,6 +835,7 @@ namespace DerivateRechner
             _Graphics.DrawString(Text, TextFont, TextBrush, TextRect, StringTopCenter);
             TextFont.Dispose();
             TextBrush.Dispose();
+            StringTopCenter.Dispose();
         }
 
         public Image GetImage()
