@@ -60,6 +60,10 @@ namespace DerivateRechner.Tests
                 Assert.Equal(basis.Ergebnis.Rows.Count, back.Ergebnis.Rows.Count);
                 for (int i = 0; i < basis.Ergebnis.Rows.Count; i++)
                     Assert.Equal(basis.Ergebnis.Rows[i].ItemArray, back.Ergebnis.Rows[i].ItemArray);
+
+                // A file that holds anything but a structure is refused before its objects are built.
+                ob.Serialize(new System.Collections.ArrayList { "Call", 20.0 });
+                Assert.Throws<System.Runtime.Serialization.SerializationException>(() => ob.Deserialize());
             }
             finally
             {

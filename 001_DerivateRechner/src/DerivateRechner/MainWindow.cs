@@ -1380,7 +1380,7 @@ namespace DerivateRechner
             if (!PelvoZo.WindowsForms.Tools.IsScreenResolutionBigEnough(this))
             {
                 MessageBox.Show(_RM.GetString("ScreenRes"));
-                Application.Exit();
+                Environment.Exit(0);
             }
 
             ShowDividend();
@@ -1810,7 +1810,7 @@ namespace DerivateRechner
                     try
                     {
                         this._DevRech.AddCallAmerican(Convert.ToInt16(this.Stückzahl.Text),
-                            Convert.ToDouble(this.Basispreis.Text), _RM.GetString("CallE"));
+                            Convert.ToDouble(this.Basispreis.Text), _RM.GetString("CallA"));
                     }
                     catch
                     {
@@ -1823,7 +1823,7 @@ namespace DerivateRechner
                     try
                     {
                         this._DevRech.AddPutAmerican(Convert.ToInt16(this.Stückzahl.Text),
-                            Convert.ToDouble(this.Basispreis.Text), _RM.GetString("PutE"));
+                            Convert.ToDouble(this.Basispreis.Text), _RM.GetString("PutA"));
                     }
                     catch
                     {
@@ -2286,7 +2286,15 @@ namespace DerivateRechner
             String filename = Div.DateiSpeichernAls(Strukturname.Text + ".ser", "Strukturdateien (*.ser)|*.ser");
 
             if (String.IsNullOrEmpty(filename)) return;
-            SetzeWerte();
+            try
+            {
+                SetzeWerte();
+            }
+            catch
+            {
+                MessageBox.Show(_RM.GetString("ErrPreisbereich"));
+                return;
+            }
 
             ZalsaVan.ObjectSerialize Ob = new ZalsaVan.ObjectSerialize();
             Ob.File = filename;
@@ -2300,7 +2308,15 @@ namespace DerivateRechner
 
             ZalsaVan.ObjectSerialize Ob = new ZalsaVan.ObjectSerialize();
             Ob.File = filename;
-            _DevRech = ((DerivateRechnerBasis)Ob.Deserialize());
+            try
+            {
+                _DevRech = ((DerivateRechnerBasis)Ob.Deserialize());
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                return;
+            }
 
             UpdateDaten();
         }
@@ -2584,7 +2600,7 @@ namespace DerivateRechner
         {
             this._DevRech.SetStandard();
             this._DevRech._Maximum = 5;
-            this._DevRech.AddLogSContract(1, _RM.GetString("LogOption"));
+            this._DevRech.AddLogSContract(1, _RM.GetString("LogSOption"));
             this._DevRech.Calculate();
             this.UpdateDaten();
             this.ZeichneDiagramm(((System.Windows.Forms.ToolStripMenuItem)sender).Text);

@@ -46,7 +46,8 @@ namespace PelvoZo.WindowsForms
             foreach (System.Management.ManagementObject Obj in Col)
             {
                 // The resolution properties are read as text and parsed. A controller that reports
-                // no resolution makes this throw.
+                // no resolution (inactive, virtual or remote) shows no screen and is skipped.
+                if (Obj["CurrentHorizontalResolution"] == null || Obj["CurrentVerticalResolution"] == null) continue;
                 aktwidth = int.Parse(Obj["CurrentHorizontalResolution"].ToString());
                 aktheight = int.Parse(Obj["CurrentVerticalResolution"].ToString());
 
