@@ -21,15 +21,13 @@ namespace PelvoZo.Financial
         /// <returns>AssetInfo-Objekt mit Kurs, Payoff, Delta und Gamma der Aktie</returns>
         public AssetInfo Share(int Number, double SpotPrice, double PriceMaturity)
         {
-            AssetInfo ret = new AssetInfo
+            return new AssetInfo
             {
                 Price = Number * SpotPrice,
                 Payoff = Number * PriceMaturity,
                 Delta = Number,
                 Gamma = 0.0
             };
-
-            return ret;
         }
 
         /// <summary>
@@ -41,15 +39,13 @@ namespace PelvoZo.Financial
         /// <returns>AssetInfo-Objekt mit Kurs, Payoff, Delta und Gamma der Aktie</returns>
         public AssetInfo ShareFuture(int Number, double SpotPrice, double PriceMaturity)
         {
-            AssetInfo ret = new AssetInfo
+            return new AssetInfo
             {
                 Price = 0.0,
                 Payoff = Number * (PriceMaturity - SpotPrice),
                 Delta = Number,
                 Gamma = 0.0
             };
-
-            return ret;
         }
 
         /// <summary>
@@ -63,15 +59,13 @@ namespace PelvoZo.Financial
         public AssetInfo Zerobond(int Number, double FaceValue, double RiskFreeInterest, double Maturity)
         {
 
-            AssetInfo ret = new AssetInfo
+            return new AssetInfo
             {
                 Price = Number * FaceValue * Math.Exp(-RiskFreeInterest * Maturity),
                 Payoff = Number * FaceValue,
                 Delta = 0.0,
                 Gamma = 0.0
             };
-
-            return ret;
         }
 
         /// <summary>
@@ -105,7 +99,7 @@ namespace PelvoZo.Financial
             D1 = (Math.Log(SpotPrice / StrikePrice) + (b + 0.5 * Risk * Risk) * Maturity) / (Risk * Math.Sqrt(Maturity));
             D2 = D1 - Risk * Math.Sqrt(Maturity);
 
-            ret.Price = Number * (SpotPrice * _M.CND(D1) * (Math.Exp((b - RiskFreeInterest) * Maturity)) - (double)StrikePrice * (Math.Exp(-Maturity * RiskFreeInterest)) * _M.CND(D2));
+            ret.Price = Number * (SpotPrice * _M.CND(D1) * (Math.Exp((b - RiskFreeInterest) * Maturity)) - StrikePrice * (Math.Exp(-Maturity * RiskFreeInterest)) * _M.CND(D2));
             ret.Delta = Number * _M.CND(D1) * (Math.Exp((b - RiskFreeInterest) * Maturity));
             ret.Gamma = Number / Math.Sqrt(2 * Math.PI) * Math.Exp(-(D1 * D1) / 2) * Math.Exp((b - RiskFreeInterest) * Maturity) / (SpotPrice * Risk * Math.Sqrt(Maturity));
 
@@ -145,7 +139,7 @@ namespace PelvoZo.Financial
             D1 = (Math.Log(SpotPrice / StrikePrice) + (b + 0.5 * Risk * Risk) * Maturity) / (Risk * Math.Sqrt(Maturity));
             D2 = D1 - Risk * Math.Sqrt(Maturity);
 
-            ret.Price = Number * ((double)StrikePrice * (Math.Exp(-Maturity * RiskFreeInterest)) * _M.CND(-D2) - SpotPrice * _M.CND(-D1) * Math.Exp((b - RiskFreeInterest) * Maturity));
+            ret.Price = Number * (StrikePrice * (Math.Exp(-Maturity * RiskFreeInterest)) * _M.CND(-D2) - SpotPrice * _M.CND(-D1) * Math.Exp((b - RiskFreeInterest) * Maturity));
             ret.Delta = Number * (_M.CND(D1) - 1) * Math.Exp((b - RiskFreeInterest) * Maturity);
             ret.Gamma = Number / Math.Sqrt(2 * Math.PI) * Math.Exp(-(D1 * D1) / 2) * Math.Exp((b - RiskFreeInterest) * Maturity) / (SpotPrice * Risk * Math.Sqrt(Maturity));
 
@@ -190,72 +184,69 @@ namespace PelvoZo.Financial
             return ret;
         }
 
-        public double CA_Price(double Spotprice, double StrikePrice, double Maturity, double RiskFreeInterest, double Dividend, double Risk)
+        public double CA_Price(double SpotPrice, double StrikePrice, double Maturity, double RiskFreeInterest, double CostOfCarry, double Risk)
         {
             double beta, B0, B, X1, X2, a1, a2, b1, b2;
-            double T1 = 0.5 * (Math.Sqrt(5) - 1) * (double)Maturity;
+            double T1 = 0.5 * (Math.Sqrt(5) - 1) * Maturity;
 
-            if (Dividend >= RiskFreeInterest)
+            if (CostOfCarry >= RiskFreeInterest)
             {
-                return (CallShareEuropean(1, Spotprice, StrikePrice, Spotprice, Risk, RiskFreeInterest - Dividend, RiskFreeInterest, Maturity).Price);
+                return (CallShareEuropean(1, SpotPrice, StrikePrice, SpotPrice, Risk, RiskFreeInterest - CostOfCarry, RiskFreeInterest, Maturity).Price);
 
             }
             else
             {
                 // calculate beta
-                beta = (0.5 - Dividend / Math.Pow(Risk, 2) + Math.Sqrt(Math.Pow(Dividend / Math.Pow(Risk, 2) - 0.5, 2) + 2 * RiskFreeInterest / Math.Pow(Risk, 2)));
+                beta = (0.5 - CostOfCarry / Math.Pow(Risk, 2) + Math.Sqrt(Math.Pow(CostOfCarry / Math.Pow(Risk, 2) - 0.5, 2) + 2 * RiskFreeInterest / Math.Pow(Risk, 2)));
 
                 // Baprox
                 B0 = (beta / (beta - 1) * StrikePrice);
 
                 // Binfinity
-                B = Math.Max(StrikePrice, RiskFreeInterest / (RiskFreeInterest - Dividend) * StrikePrice);
+                B = Math.Max(StrikePrice, RiskFreeInterest / (RiskFreeInterest - CostOfCarry) * StrikePrice);
 
                 // Critical price S* i=1
-                X1 = -(Dividend * T1 + 2 * Risk * Math.Sqrt(T1)) * Math.Pow(StrikePrice, 2) / ((B0 - B) * Math.Max(StrikePrice, RiskFreeInterest / (RiskFreeInterest - Dividend) * StrikePrice));
+                X1 = -(CostOfCarry * T1 + 2 * Risk * Math.Sqrt(T1)) * Math.Pow(StrikePrice, 2) / ((B0 - B) * Math.Max(StrikePrice, RiskFreeInterest / (RiskFreeInterest - CostOfCarry) * StrikePrice));
 
                 // Critical price S* i=2
-                X2 = -(Dividend * Maturity + 2 * Risk * Math.Sqrt(Maturity)) * Math.Pow(StrikePrice, 2) / ((B0 - B) * Math.Max(StrikePrice, RiskFreeInterest / (RiskFreeInterest - Dividend) * StrikePrice));
+                X2 = -(CostOfCarry * Maturity + 2 * Risk * Math.Sqrt(Maturity)) * Math.Pow(StrikePrice, 2) / ((B0 - B) * Math.Max(StrikePrice, RiskFreeInterest / (RiskFreeInterest - CostOfCarry) * StrikePrice));
 
                 a1 = B + (B0 - B) * (1 - Math.Exp(X1));
                 a2 = B + (B0 - B) * (1 - Math.Exp(X2));
                 b1 = (a1 - StrikePrice) * Math.Pow(a1, -beta);
                 b2 = (a2 - StrikePrice) * Math.Pow(a2, -beta);
 
-                if (Spotprice >= a2) return Spotprice - StrikePrice;
+                if (SpotPrice >= a2) return SpotPrice - StrikePrice;
 
-                return b2 * Math.Pow(Spotprice, beta) - b2 * CA_Phi(Spotprice, T1, beta, a2, a2, RiskFreeInterest, Dividend, Risk) + CA_Phi(Spotprice, T1, 1, a2, a2, RiskFreeInterest, Dividend, Risk) - CA_Phi(Spotprice, T1, 1, a1, a2, RiskFreeInterest, Dividend, Risk) - StrikePrice * CA_Phi(Spotprice, T1, 0, a2, a2, RiskFreeInterest, Dividend, Risk) + StrikePrice * CA_Phi(Spotprice, T1, 0, a1, a2, RiskFreeInterest, Dividend, Risk) + b1 * CA_Phi(Spotprice, T1, beta, a1, a2, RiskFreeInterest, Dividend, Risk) - b1 * CA_Ksi(Spotprice, Maturity, beta, a1, a2, a1, T1, RiskFreeInterest, Dividend, Risk) + CA_Ksi(Spotprice, Maturity, 1, a1, a2, a1, T1, RiskFreeInterest, Dividend, Risk) - CA_Ksi(Spotprice, Maturity, 1, StrikePrice, a2, a1, T1, RiskFreeInterest, Dividend, Risk) - StrikePrice * CA_Ksi(Spotprice, Maturity, 0, a1, a2, a1, T1, RiskFreeInterest, Dividend, Risk) + StrikePrice * CA_Ksi(Spotprice, Maturity, 0, StrikePrice, a2, a1, T1, RiskFreeInterest, Dividend, Risk);
+                return b2 * Math.Pow(SpotPrice, beta) - b2 * CA_Phi(SpotPrice, T1, beta, a2, a2, RiskFreeInterest, CostOfCarry, Risk) + CA_Phi(SpotPrice, T1, 1, a2, a2, RiskFreeInterest, CostOfCarry, Risk) - CA_Phi(SpotPrice, T1, 1, a1, a2, RiskFreeInterest, CostOfCarry, Risk) - StrikePrice * CA_Phi(SpotPrice, T1, 0, a2, a2, RiskFreeInterest, CostOfCarry, Risk) + StrikePrice * CA_Phi(SpotPrice, T1, 0, a1, a2, RiskFreeInterest, CostOfCarry, Risk) + b1 * CA_Phi(SpotPrice, T1, beta, a1, a2, RiskFreeInterest, CostOfCarry, Risk) - b1 * CA_Ksi(SpotPrice, Maturity, beta, a1, a2, a1, T1, RiskFreeInterest, CostOfCarry, Risk) + CA_Ksi(SpotPrice, Maturity, 1, a1, a2, a1, T1, RiskFreeInterest, CostOfCarry, Risk) - CA_Ksi(SpotPrice, Maturity, 1, StrikePrice, a2, a1, T1, RiskFreeInterest, CostOfCarry, Risk) - StrikePrice * CA_Ksi(SpotPrice, Maturity, 0, a1, a2, a1, T1, RiskFreeInterest, CostOfCarry, Risk) + StrikePrice * CA_Ksi(SpotPrice, Maturity, 0, StrikePrice, a2, a1, T1, RiskFreeInterest, CostOfCarry, Risk);
             }
         }
 
-        private double CA_Ksi(double Spotprice, double T2, double Gamma, double h, double i2, double i1, double T1, double RiskFreeInterest, double Dividend, double Risk)
+        private double CA_Ksi(double SpotPrice, double T2, double Gamma, double h, double i2, double i1, double T1, double RiskFreeInterest, double CostOfCarry, double Risk)
         {
-            double d1 = (Math.Log(Spotprice / i1) + (Dividend + ((Gamma - 0.5) * Math.Pow(Risk, 2))) * T1) / (Risk * Math.Sqrt(T1));
-            double d2 = (Math.Log(Math.Pow(i2, 2) / (Spotprice * i1)) + (Dividend + ((Gamma - 0.5) * Math.Pow(Risk, 2))) * T1) / (Risk * Math.Sqrt(T1));
-            double d3 = (Math.Log(Spotprice / i1) - (Dividend + ((Gamma - 0.5) * Math.Pow(Risk, 2))) * T1) / (Risk * Math.Sqrt(T1));
-            double d4 = (Math.Log(Math.Pow(i2, 2) / (Spotprice * i1)) - (Dividend + ((Gamma - 0.5) * Math.Pow(Risk, 2))) * T1) / (Risk * Math.Sqrt(T1));
-            double e1 = (Math.Log(Spotprice / h) + (Dividend + ((Gamma - 0.5) * Math.Pow(Risk, 2))) * T2) / (Risk * Math.Sqrt(T2));
-            double e2 = (Math.Log(Math.Pow(i2, 2) / (Spotprice * h)) + (Dividend + ((Gamma - 0.5) * Math.Pow(Risk, 2))) * T2) / (Risk * Math.Sqrt(T2));
-            double e3 = (Math.Log(Math.Pow(i1, 2) / (Spotprice * h)) + (Dividend + ((Gamma - 0.5) * Math.Pow(Risk, 2))) * T2) / (Risk * Math.Sqrt(T2));
-            double e4 = (Math.Log(Spotprice * Math.Pow(i1, 2) / (h * Math.Pow(i2, 2))) + (Dividend + ((Gamma - 0.5) * Math.Pow(Risk, 2))) * T2) / (Risk * Math.Sqrt(T2));
+            double d1 = (Math.Log(SpotPrice / i1) + (CostOfCarry + ((Gamma - 0.5) * Math.Pow(Risk, 2))) * T1) / (Risk * Math.Sqrt(T1));
+            double d2 = (Math.Log(Math.Pow(i2, 2) / (SpotPrice * i1)) + (CostOfCarry + ((Gamma - 0.5) * Math.Pow(Risk, 2))) * T1) / (Risk * Math.Sqrt(T1));
+            double d3 = (Math.Log(SpotPrice / i1) - (CostOfCarry + ((Gamma - 0.5) * Math.Pow(Risk, 2))) * T1) / (Risk * Math.Sqrt(T1));
+            double d4 = (Math.Log(Math.Pow(i2, 2) / (SpotPrice * i1)) - (CostOfCarry + ((Gamma - 0.5) * Math.Pow(Risk, 2))) * T1) / (Risk * Math.Sqrt(T1));
+            double e1 = (Math.Log(SpotPrice / h) + (CostOfCarry + ((Gamma - 0.5) * Math.Pow(Risk, 2))) * T2) / (Risk * Math.Sqrt(T2));
+            double e2 = (Math.Log(Math.Pow(i2, 2) / (SpotPrice * h)) + (CostOfCarry + ((Gamma - 0.5) * Math.Pow(Risk, 2))) * T2) / (Risk * Math.Sqrt(T2));
+            double e3 = (Math.Log(Math.Pow(i1, 2) / (SpotPrice * h)) + (CostOfCarry + ((Gamma - 0.5) * Math.Pow(Risk, 2))) * T2) / (Risk * Math.Sqrt(T2));
+            double e4 = (Math.Log(SpotPrice * Math.Pow(i1, 2) / (h * Math.Pow(i2, 2))) + (CostOfCarry + ((Gamma - 0.5) * Math.Pow(Risk, 2))) * T2) / (Risk * Math.Sqrt(T2));
             double tau = Math.Sqrt(T1 / T2);
             double lamda, kappa;
-            lamda = (-RiskFreeInterest + Gamma * Dividend + 0.5 * Gamma * (Gamma - 1) * Math.Pow(Risk, 2));
-            kappa = 2 * Dividend / Math.Pow(Risk, 2) + (2 * Gamma - 1);
+            lamda = (-RiskFreeInterest + Gamma * CostOfCarry + 0.5 * Gamma * (Gamma - 1) * Math.Pow(Risk, 2));
+            kappa = 2 * CostOfCarry / Math.Pow(Risk, 2) + (2 * Gamma - 1);
 
-            double retValue = (Math.Exp(lamda * T2) * Math.Pow(Spotprice, Gamma) * (_M.CBND(-d1, -e1, tau) - Math.Pow(i2 / Spotprice, kappa) * _M.CBND(-d2, -e2, tau) - Math.Pow(i1 / Spotprice, kappa) * _M.CBND(-d3, -e3, -tau) + Math.Pow(i1 / i2, kappa) * _M.CBND(-d4, -e4, -tau)));
-
-            return retValue;
+            return (Math.Exp(lamda * T2) * Math.Pow(SpotPrice, Gamma) * (_M.CBND(-d1, -e1, tau) - Math.Pow(i2 / SpotPrice, kappa) * _M.CBND(-d2, -e2, tau) - Math.Pow(i1 / SpotPrice, kappa) * _M.CBND(-d3, -e3, -tau) + Math.Pow(i1 / i2, kappa) * _M.CBND(-d4, -e4, -tau)));
         }
 
         private double CA_Phi(double S, double T, double gamma, double h, double i, double r, double b, double v)
         {
             double d1 = (-r + gamma * b + 0.5 * gamma * (gamma - 1) * Math.Pow(v, 2)) * T;
-            double d2, kappa;
+            double kappa;
             double d3 = -(Math.Log(S / h) + (b + (gamma - 0.5) * Math.Pow(v, 2)) * T) / (v * Math.Sqrt(T));
             kappa = 2 * b / Math.Pow(v, 2) + (2 * gamma - 1);
-            d2 = Math.Exp(d1) * Math.Pow(S, gamma) * (_M.CND(d3) - Math.Pow(i / S, kappa) * _M.CND(d3 - 2 * Math.Log(i / S) / (v * Math.Sqrt(T))));
-            return (d2);
+            return Math.Exp(d1) * Math.Pow(S, gamma) * (_M.CND(d3) - Math.Pow(i / S, kappa) * _M.CND(d3 - 2 * Math.Log(i / S) / (v * Math.Sqrt(T))));
         }
 
 
@@ -486,15 +477,13 @@ namespace PelvoZo.Financial
         {
             double b = RiskFreeInterest - Dividend;
 
-            AssetInfo ret = new AssetInfo
+            return new AssetInfo
             {
                 Payoff = Number * Math.Log(PriceMaturity),
                 Price = Number * Math.Exp(-RiskFreeInterest * Maturity) * (Math.Log(SpotPrice) + (b - Math.Pow(Risk, 2) / 2) * Maturity),
                 Delta = Number * (Math.Exp(-RiskFreeInterest * Maturity) / SpotPrice),
                 Gamma = Number * (-Math.Exp(-RiskFreeInterest * Maturity) / Math.Pow(SpotPrice, 2))
             };
-
-            return ret;
         }
 
         /// <summary>
@@ -512,15 +501,13 @@ namespace PelvoZo.Financial
         public AssetInfo LogContract(int Number, double SpotPrice, double StrikePrice, double PriceMaturity, double Risk, double Dividend, double RiskFreeInterest, double Maturity)
         {
             double b = RiskFreeInterest - Dividend;
-            AssetInfo ret = new AssetInfo
+            return new AssetInfo
             {
                 Payoff = Number * Math.Log(PriceMaturity / StrikePrice),
                 Price = Number * Math.Exp(-RiskFreeInterest * Maturity) * (Math.Log(SpotPrice / StrikePrice) + (b - Math.Pow(Risk, 2) / 2) * Maturity),
                 Delta = Number * (Math.Exp(-RiskFreeInterest * Maturity) / SpotPrice),
                 Gamma = Number * (-Math.Exp(-RiskFreeInterest * Maturity) / Math.Pow(SpotPrice, 2))
             };
-
-            return ret;
         }
 
 
@@ -539,17 +526,13 @@ namespace PelvoZo.Financial
         /// <returns></returns>
         public AssetInfo PowerContract(int Number, double SpotPrice, double StrikePrice, double PriceMaturity, double Power, double Risk, double Dividend, double RiskFreeInterest, double Maturity)
         {
-            double b = RiskFreeInterest - Dividend;
-
-            AssetInfo ret = new AssetInfo
+            return new AssetInfo
             {
                 Payoff = Number * Math.Pow((PriceMaturity / StrikePrice), Power),
                 Price = Number * CN_POW(SpotPrice, StrikePrice, Power, Risk, Dividend, RiskFreeInterest, Maturity),
                 Delta = Number * (CN_POW(SpotPrice + _DS, StrikePrice, Power, Risk, Dividend, RiskFreeInterest, Maturity) - CN_POW(SpotPrice - _DS, StrikePrice, Power, Risk, Dividend, RiskFreeInterest, Maturity)) / (2 * _DS),
                 Gamma = Number * ((CN_POW(SpotPrice + _DS, StrikePrice, Power, Risk, Dividend, RiskFreeInterest, Maturity) - 2 * CN_POW(SpotPrice, StrikePrice, Power, Risk, Dividend, RiskFreeInterest, Maturity) + CN_POW(SpotPrice - _DS, StrikePrice, Power, Risk, Dividend, RiskFreeInterest, Maturity)) / Math.Pow(_DS, 2))
             };
-
-            return ret;
         }
 
 
@@ -567,8 +550,7 @@ namespace PelvoZo.Financial
         public double CN_POW(double SpotPrice, double StrikePrice, double Power, double Risk, double Dividend, double RiskFreeInterest, double Maturity)
         {
             double b = RiskFreeInterest - Dividend;
-            double v = Math.Pow((SpotPrice / StrikePrice), Power) * Math.Exp(((b - Math.Pow(Risk, 2) / 2) * Power - RiskFreeInterest + Math.Pow(Power, 2) * Math.Pow(Risk, 2) / 2) * Maturity);
-            return v;
+            return Math.Pow((SpotPrice / StrikePrice), Power) * Math.Exp(((b - Math.Pow(Risk, 2) / 2) * Power - RiskFreeInterest + Math.Pow(Power, 2) * Math.Pow(Risk, 2) / 2) * Maturity);
         }
 
         /// <summary>
@@ -586,17 +568,13 @@ namespace PelvoZo.Financial
         /// <returns></returns>
         public AssetInfo StandardPowerCall(int Number, double SpotPrice, double StrikePrice, double PriceMaturity, double Power, double Risk, double Dividend, double RiskFreeInterest, double Maturity)
         {
-            double b = RiskFreeInterest - Dividend;
-
-            AssetInfo ret = new AssetInfo
+            return new AssetInfo
             {
                 Payoff = Number * Math.Max(Math.Pow(PriceMaturity, Power) - StrikePrice, 0),
                 Price = Number * SPOC_Price(SpotPrice, StrikePrice, Power, Risk, Dividend, RiskFreeInterest, Maturity),
                 Delta = Number * (SPOC_Price(SpotPrice + _DS, StrikePrice, Power, Risk, Dividend, RiskFreeInterest, Maturity) - (SPOC_Price(SpotPrice - _DS, StrikePrice, Power, Risk, Dividend, RiskFreeInterest, Maturity))) / (2 * _DS),
                 Gamma = Number * ((SPOC_Price(SpotPrice + _DS, StrikePrice, Power, Risk, Dividend, RiskFreeInterest, Maturity) - 2 * SPOC_Price(SpotPrice, StrikePrice, Power, Risk, Dividend, RiskFreeInterest, Maturity) + SPOC_Price(SpotPrice - _DS, StrikePrice, Power, Risk, Dividend, RiskFreeInterest, Maturity)) / Math.Pow(_DS, 2))
             };
-
-            return ret;
         }
 
 
@@ -627,17 +605,13 @@ namespace PelvoZo.Financial
         /// <returns></returns>
         public AssetInfo StandardPowerPut(int Number, double SpotPrice, double StrikePrice, double PriceMaturity, double Power, double Risk, double Dividend, double RiskFreeInterest, double Maturity)
         {
-            double b = RiskFreeInterest - Dividend;
-
-            AssetInfo ret = new AssetInfo
+            return new AssetInfo
             {
                 Payoff = Number * Math.Max(StrikePrice - Math.Pow(PriceMaturity, Power), 0),
                 Price = Number * SPOP_Price(SpotPrice, StrikePrice, Power, Risk, Dividend, RiskFreeInterest, Maturity),
                 Delta = Number * (SPOP_Price(SpotPrice + _DS, StrikePrice, Power, Risk, Dividend, RiskFreeInterest, Maturity) - (SPOP_Price(SpotPrice - _DS, StrikePrice, Power, Risk, Dividend, RiskFreeInterest, Maturity))) / (2 * _DS),
                 Gamma = Number * ((SPOP_Price(SpotPrice + _DS, StrikePrice, Power, Risk, Dividend, RiskFreeInterest, Maturity) - 2 * SPOP_Price(SpotPrice, StrikePrice, Power, Risk, Dividend, RiskFreeInterest, Maturity) + SPOP_Price(SpotPrice - _DS, StrikePrice, Power, Risk, Dividend, RiskFreeInterest, Maturity)) / Math.Pow(_DS, 2))
             };
-
-            return ret;
         }
 
 
