@@ -431,13 +431,13 @@ namespace DerivateRechner
 			set{this._Normvert[1] = value;}
 		}
 
-		public double _Minimum
+		public double Minimum
 		{
 			get{return this._Min;}
 			set{this._Min = value;}
 		}
 
-		public double _Maximum
+		public double Maximum
 		{
 			get{return this._Max;}
 			set{this._Max = value;}
@@ -482,7 +482,7 @@ namespace DerivateRechner
 			this._Ergebnis.Clear();
 			AssetInfo Result;
 
-			string LP = "";
+			string LongShort = "";
 			
 			// The spot is summed in floating point, so 40 may come out as 40.0000000000003; half a
 			// step of tolerance lets the loop still reach _Max.
@@ -505,9 +505,9 @@ namespace DerivateRechner
 				{
 					// A quantity of zero counts as long.
 					if ((int)Row["Stückzahl"] < 0)
-						LP = "short ";
+						LongShort = "short ";
 					else
-						LP = "long ";
+						LongShort = "long ";
 
 					DataRow ErgRow = this._Ergebnis.NewRow();
 					ErgRow["ID"]	= Row["ID"];
@@ -524,20 +524,20 @@ namespace DerivateRechner
 						Result = _PR.Share((int)Row["Stückzahl"],
 							i,	// S(t)
 							i);	//S(T)
-						ErgRow["Title"] = LP + "Aktie";
+						ErgRow["Title"] = LongShort + "Aktie";
 						break;
 					case "F":
 						Result = _PR.ShareFuture((int)Row["Stückzahl"],
 							(double)Row["Basispreis"],	// K
 							i);	//S(T)
-						ErgRow["Title"] = LP + "Future";
+						ErgRow["Title"] = LongShort + "Future";
 						break;
 					case "B":
 						Result = _PR.Zerobond((int)Row["Stückzahl"],
 							(double)Row["Nominalwert"],	// K
 							this._RisikoloserZins,	// r
 							this._Perioden);	//T
-						ErgRow["Title"] = LP + "Zerobond";
+						ErgRow["Title"] = LongShort + "Zerobond";
 						break;
 					case "C":
 						Result = _PR.CallShareEuropean((int)Row["Stückzahl"],
@@ -548,7 +548,7 @@ namespace DerivateRechner
 							this._Dividende,	// Dividende
 							this._RisikoloserZins,	// r
 							this._Perioden);	//T
-						ErgRow["Title"] = LP + "CallE " + Row["Basispreis"].ToString();
+						ErgRow["Title"] = LongShort + "CallE " + Row["Basispreis"].ToString();
 						break;
 					case "CA":
 						Result = _PR.CallShareAmerican((int)Row["Stückzahl"],
@@ -559,7 +559,7 @@ namespace DerivateRechner
 							this._Dividende,	// Dividende
 							this._RisikoloserZins,	// r
 							this._Perioden);	//T
-						ErgRow["Title"] = LP + "CallA " + Row["Basispreis"].ToString();
+						ErgRow["Title"] = LongShort + "CallA " + Row["Basispreis"].ToString();
 						break;
 					case "P":
 						Result = _PR.PutShareEuropean((int)Row["Stückzahl"],
@@ -570,7 +570,7 @@ namespace DerivateRechner
 							this._Dividende,	// Dividende
 							this._RisikoloserZins,	// r
 							this._Perioden);	//T
-						ErgRow["Title"] = LP + "PutE " + Row["Basispreis"].ToString();
+						ErgRow["Title"] = LongShort + "PutE " + Row["Basispreis"].ToString();
 						break;
 					case "PA":
 						Result = _PR.PutShareAmerican((int)Row["Stückzahl"],
@@ -581,7 +581,7 @@ namespace DerivateRechner
 							this._Dividende,	// Dividende
 							this._RisikoloserZins,	// r
 							this._Perioden);	//T
-						ErgRow["Title"] = LP + "PutA " + Row["Basispreis"].ToString();
+						ErgRow["Title"] = LongShort + "PutA " + Row["Basispreis"].ToString();
 						break;
 					case "AONC":
 						Result = _PR.AssetOrNothingCall((int)Row["Stückzahl"],
@@ -592,7 +592,7 @@ namespace DerivateRechner
 							this._Dividende,	// Dividende
 							this._RisikoloserZins,	// r
 							this._Perioden);	//T
-						ErgRow["Title"] = LP + "AONC " + Row["Basispreis"].ToString();
+						ErgRow["Title"] = LongShort + "AONC " + Row["Basispreis"].ToString();
 						break;
 					case "AONP":
 						Result = _PR.AssetOrNothingPut((int)Row["Stückzahl"],
@@ -603,7 +603,7 @@ namespace DerivateRechner
 							this._Dividende,	// Dividende
 							this._RisikoloserZins,	// r
 							this._Perioden);	//T
-						ErgRow["Title"] = LP + "AONP " + Row["Basispreis"].ToString();
+						ErgRow["Title"] = LongShort + "AONP " + Row["Basispreis"].ToString();
 						break;
 					case "CONC":
 						Result = _PR.CashOrNothingCall((int)Row["Stückzahl"],
@@ -615,7 +615,7 @@ namespace DerivateRechner
 							this._Dividende,	// Dividende
 							this._RisikoloserZins,	// r
 							this._Perioden);	//T
-						ErgRow["Title"] = LP + "CONC " + Row["Basispreis"].ToString();
+						ErgRow["Title"] = LongShort + "CONC " + Row["Basispreis"].ToString();
 						break;
 					case "CONP":
 						Result = _PR.CashOrNothingPut((int)Row["Stückzahl"],
@@ -627,7 +627,7 @@ namespace DerivateRechner
 							this._Dividende,	// Dividende
 							this._RisikoloserZins,	// r
 							this._Perioden);	//T
-						ErgRow["Title"] = LP + "CONP " + Row["Basispreis"].ToString();
+						ErgRow["Title"] = LongShort + "CONP " + Row["Basispreis"].ToString();
 						break;
 					case "LOG":
 						Result = _PR.LogContract((int)Row["Stückzahl"],
@@ -638,7 +638,7 @@ namespace DerivateRechner
 							this._Dividende,	// Dividende
 							this._RisikoloserZins,	// r
 							this._Perioden);	//T
-						ErgRow["Title"] = LP + "LOG " + Row["Basispreis"].ToString();
+						ErgRow["Title"] = LongShort + "LOG " + Row["Basispreis"].ToString();
 						break;
 					case "LOGS":
 						Result = _PR.LogSContract((int)Row["Stückzahl"],
@@ -648,7 +648,7 @@ namespace DerivateRechner
 							this._Dividende,	// Dividende
 							this._RisikoloserZins,	// r
 							this._Perioden);	//T
-						ErgRow["Title"] = LP + "LOGS ";
+						ErgRow["Title"] = LongShort + "LOGS ";
 						break;
 					case "POW":
 						Result = _PR.PowerContract((int)Row["Stückzahl"],
@@ -660,7 +660,7 @@ namespace DerivateRechner
 							this._Dividende,	// Dividende
 							this._RisikoloserZins,	// r
 							this._Perioden);	//T
-						ErgRow["Title"] = LP + "POW" + Row["Value1"].ToString() + ": " + Row["Basispreis"].ToString();
+						ErgRow["Title"] = LongShort + "POW" + Row["Value1"].ToString() + ": " + Row["Basispreis"].ToString();
 						break;
 					case "SPC":
 						Result = _PR.StandardPowerCall((int)Row["Stückzahl"],
@@ -672,7 +672,7 @@ namespace DerivateRechner
 							this._Dividende,	// Dividende
 							this._RisikoloserZins,	// r
 							this._Perioden);	//T
-						ErgRow["Title"] = LP + "SPC" + Row["Value1"].ToString() + ": " + Row["Basispreis"].ToString();
+						ErgRow["Title"] = LongShort + "SPC" + Row["Value1"].ToString() + ": " + Row["Basispreis"].ToString();
 						break;
 					case "SPP":
 						Result = _PR.StandardPowerPut((int)Row["Stückzahl"],
@@ -684,7 +684,7 @@ namespace DerivateRechner
 							this._Dividende,	// Dividende
 							this._RisikoloserZins,	// r
 							this._Perioden);	//T
-						ErgRow["Title"] = LP + "SPP" + Row["Value1"].ToString() + ": " + Row["Basispreis"].ToString();
+						ErgRow["Title"] = LongShort + "SPP" + Row["Value1"].ToString() + ": " + Row["Basispreis"].ToString();
 						break;
 					default:
 						Result = new AssetInfo();
@@ -716,8 +716,7 @@ namespace DerivateRechner
 		private double Normalverteilung(double Z, double Mu, double Sigma)
 		{
 			// Normal density: 1/(Sigma·√(2·π)) · e^(−(Z−Mu)²/(2·Sigma²)).
-			double Formula = ( 1 / (Sigma * Math.Sqrt( 2 * Math.PI)) ) * Math.Exp(-1 * ((Z-Mu)*(Z-Mu)) / (2 * Sigma*Sigma));
-			return Formula;
+			return ( 1 / (Sigma * Math.Sqrt( 2 * Math.PI)) ) * Math.Exp(-1 * ((Z-Mu)*(Z-Mu)) / (2 * Sigma*Sigma));
 		}
 
 		private double LogNormalverteilung(double Z, double Mu, double Sigma)
@@ -807,7 +806,7 @@ namespace DerivateRechner
 		{
 			get
 			{
-				string LP;
+				string TypUnderlying;
 
 
 				if (this._Language == "de")
@@ -815,17 +814,17 @@ namespace DerivateRechner
 					switch(this._CurrentUnderlying)
 					{
 						case Underlying.Aktie:
-							LP = " (Aktie)";
+							TypUnderlying = " (Aktie)";
 							break;
 						case Underlying.Aktienindex:
-							LP = " (Aktienindex)";
+							TypUnderlying = " (Aktienindex)";
 							break;
 						default:
-							LP = " (Aktie)";
+							TypUnderlying = " (Aktie)";
 							break;
 					}
 
-					return "Basiswert " + this._NameUnderlying + LP + ", Restlaufzeit " + this._Perioden.ToString() + " Jahr(e), risikoloser Zins " +
+					return "Basiswert " + this._NameUnderlying + TypUnderlying + ", Restlaufzeit " + this._Perioden.ToString() + " Jahr(e), risikoloser Zins " +
 						System.Convert.ToString(this._RisikoloserZins * 100) + "%, Rendite " + System.Convert.ToString(this._Normvert[0] * 100) +
 						"%, Volatilität " + System.Convert.ToString(this._Normvert[1] * 100) + "%";
 				}
@@ -834,17 +833,17 @@ namespace DerivateRechner
 					switch (this._CurrentUnderlying)
 					{
 						case Underlying.Aktie:
-							LP = " (share)";
+							TypUnderlying = " (share)";
 							break;
 						case Underlying.Aktienindex:
-							LP = " (share index)";
+							TypUnderlying = " (share index)";
 							break;
 						default:
-							LP = " (share)";
+							TypUnderlying = " (share)";
 							break;
 					}
 
-					return "Underlying: " + this._NameUnderlying + LP + ", Maturity " + this._Perioden.ToString() + " year(s), riskfree interest rate " +
+					return "Underlying: " + this._NameUnderlying + TypUnderlying + ", Maturity " + this._Perioden.ToString() + " year(s), riskfree interest rate " +
 						System.Convert.ToString(this._RisikoloserZins * 100) + "%, return " + System.Convert.ToString(this._Normvert[0] * 100) +
 						"%, volatility " + System.Convert.ToString(this._Normvert[1] * 100) + "%";
 				}
@@ -872,7 +871,7 @@ namespace DerivateRechner
 			// to replace, so the first row found wins.
 			for (int i=0; i<RowsWithProfits.Length; i++)
 			{
-				Row = (DataRow)RowsWithProfits[i];
+				Row = RowsWithProfits[i];
 				S = S.Replace("??Payoff??", Math.Round((double)Row["Pay-off"],2).ToString()).
 					Replace("??Price??", Math.Round((double)Row["Price"],2).ToString()).
 					Replace("??Delta??", Math.Round((double)Row["Delta"],5).ToString()).

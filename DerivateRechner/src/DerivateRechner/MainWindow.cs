@@ -1405,8 +1405,7 @@ namespace DerivateRechner
             this.Rendite.Text = Convert.ToString(_DevRech.Rendite * 100);
             this.Dividende.Text = Convert.ToString(_DevRech.Dividende * 100);
 
-            DerivateRechnerBasis.Underlying curunder = _DevRech.CurrentUnderlying;
-            switch (curunder)
+            switch (_DevRech.CurrentUnderlying)
             {
                 case DerivateRechnerBasis.Underlying.Aktienindex:
                     {
@@ -1510,8 +1509,8 @@ namespace DerivateRechner
             this._DevRech.SetStandard();
             this._DevRech.AddStock(1, _RM.GetString("Aktie"));
             this._DevRech.AddCall(1, 20, _RM.GetString("CallE"));
-            this._DevRech._Minimum = 0;
-            this._DevRech._Maximum = 40;
+            this._DevRech.Minimum = 0;
+            this._DevRech.Maximum = 40;
             this._DevRech.Calculate();
             this.UpdateDaten();
             this.ZeichneDiagramm(((System.Windows.Forms.ToolStripMenuItem)sender).Text);
@@ -2248,8 +2247,8 @@ namespace DerivateRechner
             _DevRech.Rendite = Convert.ToDouble(Rendite.Text) / 100;
             _DevRech.Dividende = Convert.ToDouble(Dividende.Text) / 100;
             _DevRech.Risiko = Convert.ToDouble(Vola.Text) / 100;
-            _DevRech._Minimum = Convert.ToInt16(AVon.Text);
-            _DevRech._Maximum = Convert.ToInt16(ABis.Text);
+            _DevRech.Minimum = Convert.ToInt16(AVon.Text);
+            _DevRech.Maximum = Convert.ToInt16(ABis.Text);
             _DevRech.NameUnderlying = NameUnderlying.Text;
             _DevRech.CurrentUnderlying = (DerivateRechnerBasis.Underlying)TypUnderlying.SelectedIndex;
             _DevRech.Calculate();
@@ -2589,7 +2588,7 @@ namespace DerivateRechner
         private void logOptionToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this._DevRech.SetStandard();
-            this._DevRech._Maximum = 5;
+            this._DevRech.Maximum = 5;
             this._DevRech.AddLogContract(1, 1, _RM.GetString("LogOption"));
             this._DevRech.Calculate();
             this.UpdateDaten();
@@ -2599,7 +2598,7 @@ namespace DerivateRechner
         private void logSContractToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this._DevRech.SetStandard();
-            this._DevRech._Maximum = 5;
+            this._DevRech.Maximum = 5;
             this._DevRech.AddLogSContract(1, _RM.GetString("LogSOption"));
             this._DevRech.Calculate();
             this.UpdateDaten();
