@@ -21,11 +21,11 @@ namespace DerivateRechner
         private Image _Diag;                                    //Image-Objekt
         private Graphics _Graphics;                             //Grafikobjekt
         /// <summary>
-        /// Felder holds the columns drawn once per leg, and Felder1 holds the columns that set the
+        /// Felder holds the columns drawn once per leg, and SkalaFelder holds the columns that set the
         /// vertical value range.
         /// </summary>
         private System.Collections.ObjectModel.Collection<String> Felder = new System.Collections.ObjectModel.Collection<String>();
-        private System.Collections.ObjectModel.Collection<String> Felder1 = new System.Collections.ObjectModel.Collection<String>();
+        private System.Collections.ObjectModel.Collection<String> SkalaFelder = new System.Collections.ObjectModel.Collection<String>();
         private DataTable _Daten;                               //Datenquelle
         private DataTable _ID = new DataTable();
         private DataTable _Titles = new DataTable();
@@ -269,44 +269,40 @@ namespace DerivateRechner
         public void Zeichnen(Graphics Diagramm)
         {
             //Arbeitsvariable
-            int ZzZ = 0;
+            int YPos = 0;
             double[] Zeiger = new double[5];
             double[] LastZeiger = new double[5];
 
             Color NewColor = Color.Blue;
-            Color OldColor = Color.Black;
             String LineTitle = "";
             int I = -99;
             Boolean FirstPass = true;
             int LineSize = 1;
 
             String Filter = "";
-            int LastI = 0;
 
             double Output = 0;
-            double ROI = 0;
-            double iCYAchse = 10;
-            double iCXAchse = 10;
+            double ProbabilityScale = 0;
 
 
             //Filterstring setzen
             try
             {
                 Felder.Clear();
-                Felder1.Clear();
+                SkalaFelder.Clear();
                 Felder.Add("Pay-off");
-                Felder1.Add("Pay-off");
+                SkalaFelder.Add("Pay-off");
 
                 if (_ShowGreeks)
                 {
-                    Felder1.Add("Gamma");
-                    Felder1.Add("Delta");
+                    SkalaFelder.Add("Gamma");
+                    SkalaFelder.Add("Delta");
                 }
                 else
                 {
-                    try { Felder1.Remove("Gamma"); }
+                    try { SkalaFelder.Remove("Gamma"); }
                     catch { }
-                    try { Felder1.Remove("Delta"); }
+                    try { SkalaFelder.Remove("Delta"); }
                     catch { }
                 }
             }
@@ -334,10 +330,10 @@ namespace DerivateRechner
             // is at 5 % and the plot is 84.5 % high. A width of 800 gives a left edge of 40 and a
             // plot width of 664.
             _Diag = new Bitmap(_Width, _Height);
-            XYDim[2] = (int)(0.05 * (double)_Width);
-            XYDim[3] = (int)(0.83 * (double)_Width);
-            XYDim[0] = (int)(0.05 * (double)_Height);
-            XYDim[1] = (int)(0.845 * (double)_Height);
+            XYDim[2] = (int)(0.05 * _Width);
+            XYDim[3] = (int)(0.83 * _Width);
+            XYDim[0] = (int)(0.05 * _Height);
+            XYDim[1] = (int)(0.845 * _Height);
 
             _Graphics = Graphics.FromImage(_Diag);
             _Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
@@ -357,7 +353,7 @@ namespace DerivateRechner
 
             //Senkrechte Achse
             Linie(XYDim[2], XYDim[0], XYDim[2], XYDim[0] + XYDim[1], Color.Black, 2);
-            Schreiben(_Curr, "Tahoma", _FontSize, 10, XYDim[0] / 2 - 2, Color.Black, false);
+            Schreiben(_Curr, "Tahoma", _FontSize, _LeftY, XYDim[0] / 2 - 2, Color.Black, false);
 
 
             // Sentinels so that any real value replaces them.
@@ -383,7 +379,7 @@ namespace DerivateRechner
 
                 try
                 {
-                    ROI = (double)ZRow["Probability"];
+                    ProbabilityScale = (double)ZRow["Probability"];
                     break;
                 }
                 catch { }
@@ -394,15 +390,15 @@ namespace DerivateRechner
             //Alle Rows betrachten, um min-max der darzustellenden Felderr herauszubekommen ####
             if (_ShowPrice)
             {
-                try { Felder1.Add("Price"); }
+                try { SkalaFelder.Add("Price"); }
                 catch { }
             }
             else
-                try { Felder1.Remove("Price"); }
+                try { SkalaFelder.Remove("Price"); }
                 catch { }
 
             double Times = 1;
-            foreach (String Title in Felder1)
+            foreach (String Title in SkalaFelder)
             {
                 // Only values inside ±999999999 count, so sentinel or overflow values do not
                 // stretch the axis.
@@ -521,8 +517,8 @@ namespace DerivateRechner
                     {
                         // The y position of the zero line is kept so the x-axis labels at the loop
                         // below sit on it.
-                        ZzZ = (int)Zeiger[0];
-                        Linie(XYDim[2], ZzZ, XYDim[2] + XYDim[3], ZzZ, Color.Black, 2);
+                        YPos = (int)Zeiger[0];
+                        Linie(XYDim[2], YPos, XYDim[2] + XYDim[3], YPos, Color.Black, 2);
                     }
                     else
                     {
@@ -554,7 +550,7 @@ namespace DerivateRechner
                         Linie((int)Zeiger[1], XYDim[0], (int)Zeiger[1], XYDim[0] + XYDim[1], Color.LightGray, 1);
                     }
 
-                    Schreiben((Convert.ToString(Math.Round(X, 0))), "Tahoma", _FontSize, (int)Zeiger[1] - (_FontSize), ZzZ, Color.Black, false);
+                    Schreiben((Convert.ToString(Math.Round(X, 0))), "Tahoma", _FontSize, (int)Zeiger[1] - (_FontSize), YPos, Color.Black, false);
                 }
             }
 
@@ -565,8 +561,6 @@ namespace DerivateRechner
 
             IDV.RowFilter = Filter;
             IDV.Sort = "ID";
-
-            LastI = -1;
 
             // One polyline per leg. ID 0 is the total position, drawn thicker in red. IDs above 10
             // fall back to blue.
@@ -666,7 +660,7 @@ namespace DerivateRechner
             LastZeiger[1] = 0;
 
             //Probability
-            ROI = XYDim[1] / ROI;
+            ProbabilityScale = XYDim[1] / ProbabilityScale;
             DV.RowFilter = "ID=0";
             DV.Sort = "Kurs ASC";
             foreach (DataRowView Zor in DV)
@@ -676,7 +670,7 @@ namespace DerivateRechner
 
                 //y-Pos
                 if (_ShowProbability)
-                    Zeiger[0] = XYDim[0] + XYDim[1] - ((double)Zor["Probability"] * ROI);
+                    Zeiger[0] = XYDim[0] + XYDim[1] - ((double)Zor["Probability"] * ProbabilityScale);
 
                 if (_ShowPrice)
                     //y-Pos
@@ -725,7 +719,7 @@ namespace DerivateRechner
                 AddTitle("NV(x)", (int)Zeiger[1], (int)Zeiger[0], Color.Black);
             }
 
-            ZzZ = 0;
+            YPos = 0;
             Zeiger[0] = 0;
             // Labels are laid out top-down by Y. Each label is pushed down one pixel at a time
             // until its band no longer overlaps a band already placed. Each band is FontSize + 1
@@ -735,13 +729,13 @@ namespace DerivateRechner
             _Titles = TView.ToTable();
             foreach (DataRow ZRow in _Titles.Rows)
             {
-                ZzZ = (int)ZRow["Y"] - _FontSize;
-                while (_Titles.Select("YReal<=" + ZzZ.ToString() + " AND " + Convert.ToString(ZzZ) + "<=YReal1").Length > 0)
+                YPos = (int)ZRow["Y"] - _FontSize;
+                while (_Titles.Select("YReal<=" + YPos.ToString() + " AND " + Convert.ToString(YPos) + "<=YReal1").Length > 0)
                 {
-                    ZzZ++;
+                    YPos++;
                 }
-                ZRow["YReal"] = ZzZ;
-                ZRow["YReal1"] = ZzZ + _FontSize + 1;
+                ZRow["YReal"] = YPos;
+                ZRow["YReal1"] = YPos + _FontSize + 1;
                 // AcceptChanges commits the new band so the next Select sees it.
                 ZRow.AcceptChanges();
             }
@@ -856,7 +850,7 @@ namespace DerivateRechner
             {
 
                 Felder = new System.Collections.ObjectModel.Collection<String>();
-                Felder1 = new System.Collections.ObjectModel.Collection<String>();
+                SkalaFelder = new System.Collections.ObjectModel.Collection<String>();
 
 
                 _Daten.Dispose();
