@@ -1,6 +1,4 @@
 using System.IO;
-using System.Data.SqlClient;
-using ZalsaVan;
 using System.Windows.Forms;
 using System.Diagnostics;
 
@@ -27,38 +25,35 @@ namespace ZalsaVan
 		{
 			string myFile;
 			myFile = DerivateRechner.Properties.Settings.Default.LastDir;
-			var _with1 = new SaveFileDialog();
-			if (myFile is object)
-				_with1.InitialDirectory = myFile;
-			if (Filter is object)
+			var SaveDialog = new SaveFileDialog();
+			if (myFile != null)
+				SaveDialog.InitialDirectory = myFile;
+			if (Filter != null)
 			{
-				_with1.Filter = Filter;
+				SaveDialog.Filter = Filter;
 			}
-			if (File is object)
+			if (File != null)
 			{
-				_with1.FileName = File;
+				SaveDialog.FileName = File;
 			}
 
 			if (_Language == "de")
 			{
-				_with1.Title = "Datei speichern";
+				SaveDialog.Title = "Datei speichern";
 			}
 			else
 			{
-				_with1.Title = "Save file";
+				SaveDialog.Title = "Save file";
 			}
 
-			DialogResult DR;
-			DR = _with1.ShowDialog();
-			if (DR == DialogResult.Cancel)
+			if (SaveDialog.ShowDialog() == DialogResult.Cancel)
 			{
 				return null;
 			}
 			else
 			{
 				// Unlike DateiÖffnen, saving never updates LastDir.
-				myFile = _with1.FileName;
-				return myFile;
+				return SaveDialog.FileName;
 			}
 		}
 
@@ -69,36 +64,34 @@ namespace ZalsaVan
 				string MyFile;
 				MyFile = DerivateRechner.Properties.Settings.Default.LastDir;
 
-				var _with2 = new OpenFileDialog();
-				if (MyFile is object)
-					_with2.InitialDirectory = MyFile;
+				var OpenDialog = new OpenFileDialog();
+				if (MyFile != null)
+					OpenDialog.InitialDirectory = MyFile;
 				if (_Language == "de")
 				{
-					_with2.Title = "Datei öffnen";
+					OpenDialog.Title = "Datei öffnen";
 				}
 				else
 				{
-					_with2.Title = "Open file";
+					OpenDialog.Title = "Open file";
 				}
 
-				_with2.Filter = ExtensionMask;
-				DialogResult DR;
-				DR = _with2.ShowDialog();
-				if (DR == DialogResult.Cancel)
+				OpenDialog.Filter = ExtensionMask;
+				if (OpenDialog.ShowDialog() == DialogResult.Cancel)
 				{
 					return null;
 				}
 
-				MyFile = _with2.FileName;
+				MyFile = OpenDialog.FileName;
 				// An empty FileName is treated like a cancel, so no empty path reaches FileInfo.
-				if ((_with2.FileName ?? "") == "")
+				if ((OpenDialog.FileName ?? "") == "")
 					return null;
 				else
 				{
 					// LastDir is only changed in memory here; it persists only if the settings are
 					// saved elsewhere.
 					DerivateRechner.Properties.Settings.Default.LastDir = new FileInfo(MyFile).DirectoryName;
-					return _with2.FileName;
+					return OpenDialog.FileName;
 				}
 
 			}
