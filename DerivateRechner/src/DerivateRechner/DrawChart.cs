@@ -504,13 +504,13 @@ namespace DerivateRechner
             }
 
             //Horiz. Linien zeichnen
-            double XEuro = Math.Pow(10, (Math.Round(Math.Max(Math.Abs(MinMax[0]), MinMax[1]), 0).ToString().Length - 2)) * 5;
+            double YAbstand = Math.Pow(10, (Math.Round(Math.Max(Math.Abs(MinMax[0]), MinMax[1]), 0).ToString().Length - 2)) * 5;
 
             // Only integer values are tested, so the grid always falls on whole multiples of the
             // step.
             for (double X = Math.Round(MinMax[0], 0); X <= MinMax[1]; X++)
             {
-                if (X % XEuro == 0)                                                 //horizontale gestrichelte Linie im gegeb. Abstand zeichnen?
+                if (X % YAbstand == 0)                                                 //horizontale gestrichelte Linie im gegeb. Abstand zeichnen?
                 {
                     Zeiger[0] = XYDim[0] + XYDim[1] - (X - MinMax[0]) * Einheit[0];
                     if (X == 0)
@@ -535,10 +535,10 @@ namespace DerivateRechner
             Schreiben(_DatenUnderlying, "Tahoma", _FontSize, XYDim[2], XYDim[0] + XYDim[1] + 20, Color.Black, false);
             Schreiben("www.pelvozo.example", "Tahoma", _FontSize - 2, XYDim[2], XYDim[0] + XYDim[1] + 40, Color.Black, false);
             //x-Achse
-            double YEuro = Math.Pow(10, (Math.Round(MinMaxX[1] - MinMaxX[0], 0).ToString().Length - 2)) * 5;
+            double XAbstand = Math.Pow(10, (Math.Round(MinMaxX[1] - MinMaxX[0], 0).ToString().Length - 2)) * 5;
             for (double X = Math.Round(MinMaxX[0], 0); X <= MinMaxX[1]; X++)
             {
-                if (X % YEuro == 0)                                                 //senkrechte Linie im gegeb. Abstand zeichnen?
+                if (X % XAbstand == 0)                                                 //senkrechte Linie im gegeb. Abstand zeichnen?
                 {
                     Zeiger[1] = XYDim[2] + (X - MinMaxX[0]) * Einheit[1];
                     if (X == 0)
